@@ -10,6 +10,7 @@ namespace Dbasic {
 	using System.Net.Sockets;
 	using Dbasic.EnhancedControls;
 	using Microsoft.WindowsCE.Forms;
+	using Timer = System.Windows.Forms.Timer;
 	
 	public partial class b4p {
 		public Color transColor = Color.Violet;
@@ -48,8 +49,8 @@ namespace Dbasic {
 				b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 				cPPC = "true";
 				
-				if (b4pdir.StartsWith("file:\\")) {
-					b4pdir = b4pdir.Remove(0, 6);
+				if (b4pdir.StartsWith("file:")) {
+					b4pdir = b4pdir.Remove(0, b4pdir.StartsWith("file:\\") ? 6 : 5);
 					if (Environment.OSVersion.Platform != PlatformID.WinCE) {
 						cPPC = "false";
 					}

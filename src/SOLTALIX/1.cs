@@ -71,9 +71,6 @@ private CEnhancedTable __main_tab;
 private CEnhancedCombo __main_combobox2;
         private string[] var__main_r;
         private double var__main_i;
-        public Hashtable htSubs;
-        public Hashtable htStreams;
-        private string var__main_oldist;
         public static CultureInfo cul;
 		private string __main_ftlbs_lostfocus()
 		{

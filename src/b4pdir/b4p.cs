@@ -72,8 +72,8 @@ namespace Dbasic
 						for(TempFor1 = var__main_i; TempFor1<=TempFor0; TempFor1++) {
 							//			Line Input #c1, r(i)
 							{
-								String Temp = (TempValue_0 = ((StreamReader)htStreams["_main_c1"])
-									.ReadLine(),(Temp8 = TempValue_0) == null?"@eof@":
+								String Temp = ((Temp8 = TempValue_0 = ((StreamReader)htStreams["_main_c1"])
+									.ReadLine()) == null?"@eof@":
 									Temp8);
 								var__main_r[(int) var__main_i] = Temp;
 								TempFor1 = var__main_i;
@@ -99,8 +99,8 @@ namespace Dbasic
 						for(TempFor3 = var__main_i; TempFor3<=TempFor2; TempFor3++) {
 							//			Line Input #c1, r(i)
 							{
-								String Temp = (TempValue_0 = ((StreamReader)htStreams["_main_c1"])
-									.ReadLine(),(Temp9 = TempValue_0) == null?"@eof@":
+								String Temp = ((Temp9 = TempValue_0 = ((StreamReader)htStreams["_main_c1"])
+									.ReadLine()) == null?"@eof@":
 									Temp9);
 								var__main_r[(int) var__main_i] = Temp;
 								TempFor3 = var__main_i;
@@ -126,8 +126,8 @@ namespace Dbasic
 						for(TempFor5 = var__main_i; TempFor5<=TempFor4; TempFor5++) {
 							//			Line Input #c1, r(i)
 							{
-								String Temp = (TempValue_0 = ((StreamReader)htStreams["_main_c1"])
-									.ReadLine(),(Temp10 = TempValue_0) == null?"@eof@":
+								String Temp = ((Temp10 = TempValue_0 = ((StreamReader)htStreams["_main_c1"])
+									.ReadLine()) == null?"@eof@":
 									Temp10);
 								var__main_r[(int) var__main_i] = Temp;
 								TempFor5 = var__main_i;
@@ -147,57 +147,57 @@ namespace Dbasic
 					}
 					TempCase0 = "0";
 				}
-				String Temp0 = (Temp11 = var__main_r[20],Temp11 == null?"":Temp11);
+				String Temp0 = ((Temp11 = var__main_r[20]) == null?"":Temp11);
 				if (LCompareEqual(Temp0, "0"))
 				{
 					//	testo = "Ret. Classico"
 					var__main_testo_36 = "Ret. Classico";
 				}
-				String Temp1 = (Temp12 = var__main_r[20],Temp12 == null?"":Temp12);
+				String Temp1 = ((Temp12 = var__main_r[20]) == null?"":Temp12);
 				if (LCompareEqual(Temp1, "1"))
 				{
 					//	testo = "NightForce NP-R2"
 					var__main_testo_36 = "NightForce NP-R2";
 				}
-				String Temp2 = (Temp13 = var__main_r[20],Temp13 == null?"":Temp13);
+				String Temp2 = ((Temp13 = var__main_r[20]) == null?"":Temp13);
 				if (LCompareEqual(Temp2, "2"))
 				{
 					//	testo = "NightForce MLR"
 					var__main_testo_36 = "NightForce MLR";
 				}
-				String Temp3 = (Temp14 = var__main_r[20],Temp14 == null?"":Temp14);
+				String Temp3 = ((Temp14 = var__main_r[20]) == null?"":Temp14);
 				if (LCompareEqual(Temp3, "3"))
 				{
 					//	testo = "Swarovski BR"
 					var__main_testo_36 = "Swarovski BR";
 				}
-				String Temp4 = (Temp15 = var__main_r[20],Temp15 == null?"":Temp15);
+				String Temp4 = ((Temp15 = var__main_r[20]) == null?"":Temp15);
 				if (LCompareEqual(Temp4, "4"))
 				{
 					//	testo = "Kahles 4D"
 					var__main_testo_36 = "Kahles 4D";
 				}
-				String Temp5 = (Temp16 = var__main_r[20],Temp16 == null?"":Temp16);
+				String Temp5 = ((Temp16 = var__main_r[20]) == null?"":Temp16);
 				if (LCompareEqual(Temp5, "5"))
 				{
 					//	testo = "Ret. 0.5 MilRad"
 					var__main_testo_36 = "Ret. 0.5 MilRad";
 				}
-				String Temp6 = (Temp17 = var__main_r[20],Temp17 == null?"":Temp17);
+				String Temp6 = ((Temp17 = var__main_r[20]) == null?"":Temp17);
 				if (LCompareEqual(Temp6, "6"))
 				{
 					//	testo = "Ret. Specifico"
 					var__main_testo_36 = "Ret. Specifico";
 				}
-				String Temp7 = (Temp18 = var__main_r[20],Temp18 == null?"":Temp18);
+				String Temp7 = ((Temp18 = var__main_r[20]) == null?"":Temp18);
 				if (LCompareEqual(Temp7, "7"))
 				{
 					//	testo = "Swarovski TDS-4"
 					var__main_testo_36 = "Swarovski TDS-4";
 				}
 				//	label159.text = "  "&r(19)& " + "&testo
-				((Control) __main_label159).Text = "  " + (TempValue_0 = var__main_r
-					[19],(Temp19 = TempValue_0) == null?"":Temp19) + " + " + 
+				((Control) __main_label159).Text = "  " + ((Temp19 = TempValue_0 = var__main_r
+					[19]) == null?"":Temp19) + " + " + 
 					var__main_testo_36;
 			}
 			catch (Exception e) {
