@@ -705,7 +705,6 @@ namespace Dbasic
         private T Register<T>(string name, T obj)
         {
             htControls["__main_" + name] = obj;
-            CEnhancedObject.htShemotAzamim[obj] = "__main_" + name;
             return obj;
         }
     }

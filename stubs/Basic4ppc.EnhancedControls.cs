@@ -13,13 +13,7 @@ namespace Dbasic.EnhancedControls
 	public class CEnhancedButton : Button { }
 	public class CEnhancedCheckBox : CheckBox { }
 	public class CEnhancedNumUpDown : NumericUpDown { }
-
-	public class CEnhancedCombo : ComboBox
-	{
-		public CEnhancedCombo() {
-			DropDownStyle = ComboBoxStyle.DropDownList;
-		}
-	}
+	public class CEnhancedCombo : ComboBox { }
 
 	public class CEnhancedForm : Form
 	{

@@ -56,10 +56,7 @@ namespace Dbasic
 
 	public class Other
 	{
-		private b4p b4p;
-
 		public Other(b4p b4p) {
-			this.b4p = b4p;
 		}
 
 		// "Scrivi", "main" -> "main_Scrivi": the subs find "_main_scrivi" in htSubs.

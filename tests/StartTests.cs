@@ -38,7 +38,7 @@ namespace Wolf_Pocket.Tests
 				Assert.True(app.Program.quitFlag);
 				Assert.True(menu.IsDisposed);
 				Assert.True(app.Get<Form>("balistica").IsDisposed);
-				Assert.Equal(0, app.Program.htControls.Count);
+				Assert.Empty(app.Program.htControls);
 				Assert.Empty(app.Titles);
 			}
 		}
