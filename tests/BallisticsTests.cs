@@ -89,8 +89,8 @@ namespace Wolf_Pocket.Tests
 				app.Get<TextBox>("hmaxgee").Text = "5";
 				app.Answers.Enqueue(DialogResult.Yes);
 				app.Click("calcgee");
-				Assert.StartsWith("Dens.Sezionale = 0.", app.Titles[0]);
-				Assert.Matches(@"^ GEE = \d+ m         Dens\.Sez\. = 0\.\d{3}$", app.Text("valgee"));
+				Assert.Equal("Dens.Sezionale = 0.301", app.Titles[0]);
+				Assert.Matches(@"^ GEE = \d+ m         Dens\.Sez\. = 0\.301$", app.Text("valgee"));
 				double gee = Number(app.Text("valgee").Substring(7));
 				Assert.InRange(gee, 150, 300);
 				Assert.True(app.Get<Form>("datiinput").Visible);

@@ -48,7 +48,7 @@ namespace Dbasic
                         var__main_b = double.Parse(this.__main_calibro.Text, cul) * 2 * var__main_c * var__main_dens / (double.Parse(this.__main_pesopalla.Text, cul) / 15.432366 * 2546.479);
                         var__main_e1 = double.Parse(this.__main_hmaxgee.Text, cul) + (0.4 * double.Parse(this.__main_hmira.Text, cul));
                         var__main_ff = 0.0915 * Math.Sqrt(var__main_e1);
-                        this.var__main_densez = double.Parse(((densezFormat = "0.000".ToLower(cul))[0] != 'd') ? (double.Parse(this.__main_pesopalla.Text, cul) / (7000 * (double.Parse(this.__main_calibro.Text, cul) / 25.4 * 2))).ToString(densezFormat, cul) : ((int)(double.Parse(this.__main_pesopalla.Text, cul) / (7000 * (double.Parse(this.__main_calibro.Text, cul) / 25.4 * 2)))).ToString(densezFormat, cul), cul);
+                        this.var__main_densez = double.Parse(((densezFormat = "0.000".ToLower(cul))[0] != 'd') ? (double.Parse(this.__main_pesopalla.Text, cul) / (7000 * (double.Parse(this.__main_calibro.Text, cul) / 25.4 * new DDouble(2.0)))).ToString(densezFormat, cul) : ((int)(double.Parse(this.__main_pesopalla.Text, cul) / (7000 * (double.Parse(this.__main_calibro.Text, cul) / 25.4 * new DDouble(2.0))))).ToString(densezFormat, cul), cul);
                         this.__main_valgee.Text = (1 / var__main_b * Math.Log(double.Parse(this.__main_veliniz.Text, cul) * var__main_b * var__main_ff + 1)).ToString(cul);
                         this.var__main_gee = double.Parse(((geeFormat = "0".ToLower(cul))[0] != 'd') ? double.Parse(this.__main_valgee.Text, cul).ToString(geeFormat, cul) : ((int)double.Parse(this.__main_valgee.Text, cul)).ToString(geeFormat, cul), cul);
                     }
