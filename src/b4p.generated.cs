@@ -541,13 +541,19 @@ namespace Dbasic
             __main_temp.Minimum = -20;
             __main_numtacche.Minimum = 1;
             __main_numtacche.Maximum = 6;
-            // the table's distances, as calcoladist and Specifico leave them
+            // the tables' distances, as calcoladist and Specifico leave them
             __main_distmin.Maximum = 1000;
             __main_distmax.Maximum = 1000;
             __main_delta.Maximum = 1000;
             __main_distmin.Value = 200;
             __main_distmax.Value = 500;
             __main_delta.Value = 20;
+            __main_distminbis.Maximum = 1000;
+            __main_distmaxbis.Maximum = 1000;
+            __main_deltabis.Maximum = 1000;
+            __main_distminbis.Value = 200;
+            __main_distmaxbis.Value = 500;
+            __main_deltabis.Value = 20;
             
             htSubs["_main_scrivi"] = new del0(__main_scrivi);
             htSubs["_main_leggi"] = new del0(__main_leggi);

@@ -130,26 +130,24 @@ namespace Wolf_Pocket.Tests
 				Assert.Equal("200, 200", tab.Rows[0][0]);
 				Assert.Equal("500, 500", tab.Rows[15][0]);
 				Assert.Equal(drop, Number((string)tab.Rows[10][1]), 1);
-				app.Get<NumericUpDown>("distminbis").Value = 100;
-				app.Get<NumericUpDown>("distmaxbis").Value = 300;
-				app.Get<NumericUpDown>("deltabis").Value = 100;
 				app.Click("tabellaltri");
+				Assert.Empty(app.Titles);
 				Assert.True(app.Get<Form>("tabbalbis").Visible);
 				DataTable tabbis = app.Get<CEnhancedTable>("tabbis").dataTable;
 				Assert.Equal(new object[] { "   [metri]", "     [cm]", "  [joule]", "    [m/s]" }, tabbis.Rows[0].ItemArray);
-				Assert.Equal(new[] { "    100", "    200", "    300" }, tabbis.Rows.Cast<DataRow>().Skip(1).Select(row => (string)row[0]));
-				Assert.True(Number((string)tabbis.Rows[3][3]) < Number((string)tabbis.Rows[1][3]));
+				Assert.Equal(Enumerable.Range(0, 16).Select(i => "    " + (200 + 20 * i)), tabbis.Rows.Cast<DataRow>().Skip(1).Select(row => (string)row[0]));
+				Assert.True(Number((string)tabbis.Rows[16][3]) < Number((string)tabbis.Rows[1][3]));
 				Assert.Equal(" Vel.Vento = 4.5 m/s", app.Text("nota"));
 				app.Click("calcolatabbis");
-				Assert.Equal(4, tabbis.Rows.Count);
+				Assert.Equal(17, tabbis.Rows.Count);
 				app.Click("ritorna3");
 				app.Click("creatab");
 				app.Click("checkbox8");
-				Assert.Equal(4, tabbis.Rows.Count);
+				Assert.Equal(17, tabbis.Rows.Count);
 				app.Get<CheckBox>("checkbox8").Checked = true;
 				app.Click("calctab");
 				Assert.Equal(16, tab.Rows.Count);
-				Assert.Equal(4 + 1 + 16, tabbis.Rows.Count);
+				Assert.Equal(17 + 1 + 16, tabbis.Rows.Count);
 				Assert.Empty(app.Titles);
 			}
 		}
