@@ -24,6 +24,7 @@ if (this.__main_quota.Value.ToString(cul) != "0")
     this.__main_balistica.show();
     this.__main_quota.BackColor = System.Drawing.Color.FromArgb(255,0,0);
     this.__main_quota.Focus();
+    return "";
 }
 else if (this.__main_temp.Value.ToString(cul) != "15")
 {
@@ -31,6 +32,13 @@ else if (this.__main_temp.Value.ToString(cul) != "15")
     this.__main_balistica.show();
     this.__main_temp.BackColor = System.Drawing.Color.FromArgb(255,0,0);
     this.__main_temp.Focus();
+    return "";
+}
+else if (this.__main_vel2.Value >= this.__main_vel1.Value)
+{
+    this.__main_kbal.Text = " Errore";
+    System.Windows.Forms.MessageBox.Show("Errore:\r\n\r\nLa Velocità 2 deve essere < della Velocità 1", "Wolf_Pocket", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+    return "";
 }
 else
 {
@@ -56,6 +64,7 @@ else
             this.__main_dist12.Value = (decimal)300d;
             this.__main_kbal.Text = " Errore";
             System.Windows.Forms.MessageBox.Show("La velocità alla bocca deve essere > di 100 m/s e < di 1350 m/s", "Wolf_Pocket", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.None, System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             return "";
         } else if ((this.var__main_va >= 300 && this.var__main_va < 400)) {
             this.var__main_vba = 350d;
@@ -432,7 +441,7 @@ else
         this.var__main_ua = this.var__main_vba + (0d - this.var__main_bs - System.Math.Sqrt((double)(this.var__main_bs) * new DDouble(2.0d) - (4d) * this.var__main_cs * (this.var__main_aas - this.var__main_sua))) / ((2d) * this.var__main_cs);
         this.var__main_u = this.var__main_ua * this.var__main_a / 3.28084;
         this.var__main_u = double.Parse((("0".ToLower(cul)[0] == 'd') ? ((int)this.var__main_u).ToString(("0".ToLower(cul)), cul) : this.var__main_u.ToString(("0".ToLower(cul)), cul)), cul);
-        if (LCompareEqual(this.var__main_u.ToString(cul), this.__main_vel2.Value.ToString(cul)))
+        if (this.var__main_u >= (double)this.__main_vel2.Value)
         {
             break;
         }

@@ -115,7 +115,11 @@ namespace Wolf_Pocket.Tests
 				app.Get<TextBox>("hmaxgee").Text = "5";
 				app.Click("calcgee");
 				Assert.Equal("Calcolo possibile solo con\r\nAngolo di Sito = 0", app.Texts[2]);
-				Assert.Equal("Hmax GEE, poi Cliccare <Calcola GEE>", app.Text("valgee"));
+				Assert.Equal("Hmax GEE? poi Cliccare <Calcola GEE>", app.Text("valgee"));
+				app.Get<TextBox>("valgee").Text = "";
+				app.Click("calcgee");
+				Assert.Equal("Prima devi cliccare\r\n    < Calcola >", app.Texts.Last());
+				Assert.Equal(4, app.Texts.Count);
 			}
 		}
 
@@ -197,11 +201,15 @@ namespace Wolf_Pocket.Tests
 				Assert.True(app.Get<Form>("datiinput").Visible);
 				Assert.Equal(app.Text("kbal"), app.Text("coeffbal"));
 				Assert.Equal(new[] { "Il calcolo del C.B. può richiedere alcuni secondi\r\n\r\nPremere OK e attendere...." }, app.Texts);
+				app.Click("apricb");
+				app.Get<NumericUpDown>("vel2").Value = 440;
+				app.Click("calccb");
+				Assert.Equal("0.207", app.Text("kbal"));
 			}
 		}
 
 		[Fact]
-		public void TheBallisticCoefficientIsRefusedOutsideStandardAir() {
+		public void TheBallisticCoefficientIsRefusedOutsideStandardAirOrWithTheSecondVelocityNotBelowTheFirst() {
 			using (App app = Solution(300)) {
 				app.Get<NumericUpDown>("quota").Value = 500;
 				app.Click("ritornainput");
@@ -210,7 +218,15 @@ namespace Wolf_Pocket.Tests
 				Assert.StartsWith("Errore:\r\n\r\nIl C.B. deve essere calcolato con Aria Standard", app.Texts.Single());
 				Assert.True(app.Get<Form>("balistica").Visible);
 				Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), app.Get<Control>("quota").BackColor.ToArgb());
-				Assert.Equal("0.000", app.Text("kbal"));
+				Assert.Equal(" ", app.Text("kbal"));
+				app.Get<NumericUpDown>("quota").Value = 0;
+				app.Click("ritornainput");
+				app.Click("apricb");
+				app.Get<NumericUpDown>("vel1").Value = 800;
+				app.Get<NumericUpDown>("vel2").Value = 850;
+				app.Click("calccb");
+				Assert.Equal("Errore:\r\n\r\nLa Velocità 2 deve essere < della Velocità 1", app.Texts.Last());
+				Assert.Equal(" Errore", app.Text("kbal"));
 			}
 		}
 	}

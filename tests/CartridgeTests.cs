@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -67,6 +68,15 @@ namespace Wolf_Pocket.Tests
 				app.Click("esciinput");
 				Assert.Equal(saved, App.Lines("Car1.txt"));
 				Assert.Empty(app.Titles);
+				// /dev/full stands for a full storage card: that save fails, the next one works
+				string car = Path.Combine(App.Dir, "Car1.txt");
+				File.Delete(car);
+				Process.Start("ln", "-s /dev/full " + car).WaitForExit();
+				app.Click("esciinput");
+				File.Delete(car);
+				app.Click("esciinput");
+				Assert.StartsWith("An error occurred on sub _main_scrivi.", app.Texts.Single());
+				Assert.Equal(saved, App.Lines("Car1.txt"));
 			}
 		}
 

@@ -61,8 +61,11 @@ namespace Wolf_Pocket.Tests
 				app.Type("mm1", "29,089");
 				app.Type("mm2", "58.178");
 				app.Type("mm3", "116.356");
+				// a fourth mark of 100 MOA, which no distance up to 1000 m reaches
+				app.Get<NumericUpDown>("numtacche").Value = 4;
+				app.Type("mm4", "2908.9");
 				app.Click("calcolamoa");
-				Assert.Equal(new[] { "1", "2", "4" }, new[] { "moa1", "moa2", "moa3" }.Select(app.Text));
+				Assert.Equal(new[] { "1", "2", "4", "100" }, new[] { "moa1", "moa2", "moa3", "moa4" }.Select(app.Text));
 				Assert.False(app.Get<CheckBox>("checkbox7").Checked);
 				app.Click("calcoladist");
 				int[] distances = new[] { "d1", "d2", "d3" }.Select(d => int.Parse(app.Text(d))).ToArray();

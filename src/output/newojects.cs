@@ -69,7 +69,7 @@ namespace Dbasic
 			try {
 				if ((__main_valgee.Text != "Hmax GEE? poi Cliccare <Calcola GEE>")
 						&& (__main_valgee.Text != "Errore, GEE > 1000 m, riduci HMaxGee!")) {
-					__main_valgee.Text = "Hmax GEE? poi Cliccare <Calcola Gee>";
+					__main_valgee.Text = "Hmax GEE? poi Cliccare <Calcola GEE>";
 					((del0)htSubs["_" + Other.FixRuntimeControlName("Scrivi", "main").ToLower(cul)])();
 				}
 				__main_balistica.show();
@@ -108,7 +108,7 @@ namespace Dbasic
 					__main_scartosito.Text = "  " + (e[0] != 'd' ? var__main_scarto.ToString(e, cul) : ((int)var__main_scarto).ToString(e, cul)) + " cm";
 					g = "0.000000".ToLower(cul);
 					__main_tempovolo.Text = "  " + (g[0] != 'd' ? var__main_t.ToString(g, cul) : ((int)var__main_t).ToString(g, cul)) + " sec";
-					__main_valgee.Text = "Hmax GEE, poi Cliccare <Calcola GEE>";
+					__main_valgee.Text = "Hmax GEE? poi Cliccare <Calcola GEE>";
 					__main_altrivalori.show();
 					__main_ritornaaltri.Focus();
 				}

@@ -364,6 +364,12 @@ namespace Dbasic
                     __main_caduta.ForeColor = System.Drawing.Color.FromArgb((int)0, (int)0, (int)0);
                     __main_tacche.ForeColor = System.Drawing.Color.FromArgb((int)0, (int)0, (int)0);
                     __main_altrivalori.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label1.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label2.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label3.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label4.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label5.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
+                    __main_label15.BackColor = System.Drawing.Color.FromArgb((int)64, (int)128, (int)128);
                 }
                 else
                 {

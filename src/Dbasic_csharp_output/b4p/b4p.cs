@@ -236,11 +236,11 @@ namespace Dbasic
                 __main_ingrrealebis.Text = __main_ingrrealebis.Text.Replace(','.ToString(cul), '.'.ToString(cul));
                 if (__main_ingrrealebis.Text != __main_ingrmaxbis.Text)
                 {
-                    __main_ingrreale.ForeColor = Color.FromArgb(((Int32)(-65536)));
+                    __main_ingrrealebis.ForeColor = Color.FromArgb(((Int32)(-65536)));
                 }
                 else
                 {
-                    __main_ingrreale.ForeColor = Color.FromArgb(((Int32)(-16777216)));
+                    __main_ingrrealebis.ForeColor = Color.FromArgb(((Int32)(-16777216)));
                 }
                 if (Double.Parse(__main_ingrrealebis.Text, cul) > Double.Parse(__main_ingrmaxbis.Text, cul))
                 {
@@ -463,6 +463,9 @@ namespace Dbasic
             }
             catch (System.Exception e0)
             {
+                IStream c1 = (IStream) htStreams["_main_c1"];
+                htStreams.Remove("_main_c1");
+                if (c1 != null) c1.Close();
                 ShowError(e0, "_main_scrivi");
                 return "";
             }

@@ -293,53 +293,53 @@ htStreams.Add("_main_f4",new CStreamReader(System.IO.Path.Combine(b4pdir, "Tacca
 htStreams.Add("_main_f5",new CStreamReader(System.IO.Path.Combine(b4pdir, "Tacca5.txt"), System.Text.Encoding.ASCII));
 htStreams.Add("_main_f6",new CStreamReader(System.IO.Path.Combine(b4pdir, "Tacca6.txt"), System.Text.Encoding.ASCII));
 if (__main_combobox1.SelectedIndex.ToString(cul) != "6") {
-__main_d1.Text = (double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d1.Text = ((StreamReader)htStreams["_main_f1"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm1.Text == "0") {
 __main_d1.Text = "n.d.";
 }
-__main_d2.Text = (double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d2.Text = ((StreamReader)htStreams["_main_f2"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm2.Text == "0") {
 __main_d2.Text = "n.d.";
 }
-__main_d3.Text = (double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d3.Text = ((StreamReader)htStreams["_main_f3"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm3.Text == "0") {
 __main_d3.Text = "n.d.";
 }
-__main_d4.Text = (double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d4.Text = ((StreamReader)htStreams["_main_f4"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm4.Text == "0") {
 __main_d4.Text = "n.d.";
 }
-__main_d5.Text = (double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d5.Text = ((StreamReader)htStreams["_main_f5"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm5.Text == "0") {
 __main_d5.Text = "n.d.";
 }
-__main_d6.Text = (double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d6.Text = ((StreamReader)htStreams["_main_f6"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm6.Text == "0") {
 __main_d6.Text = "n.d.";
 }
 }
 else 
-{__main_d1.Text = (double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(),cul) - 1).ToString(cul);
+{__main_d1.Text = ((StreamReader)htStreams["_main_f1"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm1.Text == "0") {
 __main_d1.Text = "n.d.";
 }
-__main_d2.Text = (double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d2.Text = ((StreamReader)htStreams["_main_f2"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm2.Text == "0") {
 __main_d2.Text = "n.d.";
 }
-__main_d3.Text = (double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d3.Text = ((StreamReader)htStreams["_main_f3"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm3.Text == "0") {
 __main_d3.Text = "n.d.";
 }
-__main_d4.Text = (double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d4.Text = ((StreamReader)htStreams["_main_f4"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm4.Text == "0") {
 __main_d4.Text = "n.d.";
 }
-__main_d5.Text = (double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d5.Text = ((StreamReader)htStreams["_main_f5"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm5.Text == "0") {
 __main_d5.Text = "n.d.";
 }
-__main_d6.Text = (double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(),cul) - 1).ToString(cul);
+__main_d6.Text = ((StreamReader)htStreams["_main_f6"]).Peek() < 0 ? "n.d." : (double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(),cul) - 1).ToString(cul);
 if (__main_mm6.Text == "0") {
 __main_d6.Text = "n.d.";
 }
@@ -403,6 +403,11 @@ __main_d6.Visible = Convert.ToBoolean("false",cul);
 return "";
 }
 catch (Exception __main_ex) {
+for (int i = 1; i <= 6; i++) {
+IStream tacca = (IStream)htStreams["_main_f" + i];
+htStreams.Remove("_main_f" + i);
+if (tacca != null) tacca.Close();
+}
 ShowError(__main_ex,"_main_specifico");
 return "";
 }

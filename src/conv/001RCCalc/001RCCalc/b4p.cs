@@ -57,6 +57,9 @@ namespace Dbasic
             }
             catch (Exception __ex__)
             {
+                IStream c1 = (IStream)htStreams["_main_c1"];
+                htStreams.Remove("_main_c1");
+                if (c1 != null) c1.Close();
                 ShowError(__ex__, "_main_reset_click");
                 return "";
             }

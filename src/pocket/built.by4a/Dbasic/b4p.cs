@@ -391,32 +391,32 @@ public partial class b4p
 					htStreams.Add("_main_f6", new CStreamReader(Path.Combine(b4pdir, ("Tacca6.txt")), System.Text.Encoding.ASCII));
 					if (((System.Windows.Forms.ListControl)__main_combobox1).SelectedIndex.ToString((IFormatProvider)cul) != "6")
 					{
-						((System.Windows.Forms.Control)__main_d1).Text = (Double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d1).Text = ((StreamReader)htStreams["_main_f1"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm1).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d1).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d2).Text = (Double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d2).Text = ((StreamReader)htStreams["_main_f2"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm2).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d2).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d3).Text = (Double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d3).Text = ((StreamReader)htStreams["_main_f3"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm3).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d3).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d4).Text = (Double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d4).Text = ((StreamReader)htStreams["_main_f4"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm4).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d4).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d5).Text = (Double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d5).Text = ((StreamReader)htStreams["_main_f5"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm5).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d5).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d6).Text = (Double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d6).Text = ((StreamReader)htStreams["_main_f6"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm6).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d6).Text = "n.d.";
@@ -424,32 +424,32 @@ public partial class b4p
 					}
 					else
 					{
-						((System.Windows.Forms.Control)__main_d1).Text = (Double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d1).Text = ((StreamReader)htStreams["_main_f1"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f1"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm1).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d1).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d2).Text = (Double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d2).Text = ((StreamReader)htStreams["_main_f2"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f2"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm2).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d2).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d3).Text = (Double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d3).Text = ((StreamReader)htStreams["_main_f3"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f3"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm3).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d3).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d4).Text = (Double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d4).Text = ((StreamReader)htStreams["_main_f4"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f4"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm4).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d4).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d5).Text = (Double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d5).Text = ((StreamReader)htStreams["_main_f5"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f5"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm5).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d5).Text = "n.d.";
 						}
-						((System.Windows.Forms.Control)__main_d6).Text = (Double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
+						((System.Windows.Forms.Control)__main_d6).Text = ((StreamReader)htStreams["_main_f6"]).Peek() < 0 ? "n.d." : (Double.Parse(((StreamReader)htStreams["_main_f6"]).ReadLine(), (IFormatProvider)cul) - 1).ToString((IFormatProvider)cul);
 						if (((System.Windows.Forms.Control)__main_mm6).Text == "0")
 						{
 							((System.Windows.Forms.Control)__main_d6).Text = "n.d.";
@@ -507,6 +507,12 @@ public partial class b4p
 		}
 		catch (Exception e40)
 		{
+			for (int i = 1; i <= 6; i++)
+			{
+				IStream tacca = (IStream)htStreams["_main_f" + i];
+				htStreams.Remove("_main_f" + i);
+				if (tacca != null) tacca.Close();
+			}
 			this.ShowError(e40, "_main_calcoladist_click");
 		}
 		o = "";

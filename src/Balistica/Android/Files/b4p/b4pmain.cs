@@ -33,6 +33,7 @@ namespace Dbasic
                 if (this.__main_valgee.Text == "")
                 {
                     MessageBox.Show("Prima devi cliccare\r\n    < Calcola >", "Wolf_Pocket", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1).ToString();
+                    return "";
                 }
 
                 if (this.__main_angsito.Value.ToString(cul) != "0")
