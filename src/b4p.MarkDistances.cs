@@ -10,9 +10,9 @@ public partial class b4p
 {
 	private string __main_calcoladist_click()
 	{
-		string o, stemp = "", var__main_vz1 = "", var__main_vz2 = "", var__main_vz3 = "", var__main_vz4 = "", var__main_vz5 = "";
-		bool b;
-		double unum12, unum13, unum14;try { 
+		string numTacche = "";
+		bool matched;
+		double step, limit, current;try { 
 			((System.Windows.Forms.Control)__main_d1).Visible = Boolean.Parse(("true").ToLower(cul));
 			((System.Windows.Forms.Control)__main_d2).Visible = Boolean.Parse(("true").ToLower(cul));
 			((System.Windows.Forms.Control)__main_d3).Visible = Boolean.Parse(("true").ToLower(cul));
@@ -81,48 +81,12 @@ public partial class b4p
 					((System.Windows.Forms.Control)__main_d6).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 					((System.Windows.Forms.Control)__main_d6).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
 				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa1;
-					string s;
-					stemp = "0.00".ToLower(cul);
-					s = stemp;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa2;
-					string s;
-					var__main_vz1 = "0.00".ToLower(cul);
-					s = var__main_vz1;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm2).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm2).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa3;
-					string s;
-					var__main_vz2 = "0.00".ToLower(cul);
-					s = var__main_vz2;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm3).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm3).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa4;
-					string s;
-					var__main_vz3 = "0.00".ToLower(cul);
-					s = var__main_vz3;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm4).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm4).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa5;
-					string s;
-					var__main_vz4 = "0.00".ToLower(cul);
-					s = var__main_vz4;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm5).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm5).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
-				{
-					Dbasic.EnhancedControls.CEnhancedTextBox cet = __main_moa6;
-					string s;
-					var__main_vz5 = "0.00".ToLower(cul);
-					s = var__main_vz5;
-					((System.Windows.Forms.Control)cet).Text = s[0] != 'd' ? (Double.Parse(((System.Windows.Forms.Control)__main_mm6).Text, (IFormatProvider)cul) / 29.089).ToString(s, (IFormatProvider)cul) : ((int)(Double.Parse(((System.Windows.Forms.Control)__main_mm6).Text, (IFormatProvider)cul) / 29.089)).ToString(s, (IFormatProvider)cul);
-				}
+				__main_moa1.Text = (Double.Parse(__main_mm1.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa2.Text = (Double.Parse(__main_mm2.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa3.Text = (Double.Parse(__main_mm3.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa4.Text = (Double.Parse(__main_mm4.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa5.Text = (Double.Parse(__main_mm5.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa6.Text = (Double.Parse(__main_mm6.Text, cul) / 29.089).ToString("0.00", cul);
 				((System.Windows.Forms.Control)__main_moa1).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa1).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
 				((System.Windows.Forms.Control)__main_moa2).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa2).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
 				((System.Windows.Forms.Control)__main_moa3).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa3).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
@@ -162,11 +126,11 @@ public partial class b4p
 				}
 				else
 				{
-					b = false;
-					stemp = __main_numtacche.Value.ToString((IFormatProvider)cul);
-					while (b == false || stemp != "")
+					matched = false;
+					numTacche = __main_numtacche.Value.ToString((IFormatProvider)cul);
+					while (matched == false || numTacche != "")
 					{
-						if (stemp == "6")
+						if (numTacche == "6")
 						{
 							if (((System.Windows.Forms.Control)__main_mm2).Text == (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) * (double)2).ToString((IFormatProvider)cul))
 							{
@@ -204,9 +168,9 @@ public partial class b4p
 							{
 								__main_checkbox7.Checked = Boolean.Parse(("false").ToLower(cul));
 							}
-							b = true;
+							matched = true;
 						}
-						else if (stemp == "5")
+						else if (numTacche == "5")
 						{
 							if (((System.Windows.Forms.Control)__main_mm2).Text == (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) * (double)2).ToString((IFormatProvider)cul))
 							{
@@ -237,9 +201,9 @@ public partial class b4p
 							{
 								__main_checkbox7.Checked = Boolean.Parse(("false").ToLower(cul));
 							}
-							b = true;
+							matched = true;
 						}
-						else if (stemp == "4")
+						else if (numTacche == "4")
 						{
 							if (((System.Windows.Forms.Control)__main_mm2).Text == (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) * (double)2).ToString((IFormatProvider)cul))
 							{
@@ -263,9 +227,9 @@ public partial class b4p
 							{
 								__main_checkbox7.Checked = Boolean.Parse(("false").ToLower(cul));
 							}
-							b = true;
+							matched = true;
 						}
-						else if (stemp == "3")
+						else if (numTacche == "3")
 						{
 							if (((System.Windows.Forms.Control)__main_mm2).Text == (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) * (double)2).ToString((IFormatProvider)cul))
 							{
@@ -282,9 +246,9 @@ public partial class b4p
 							{
 								__main_checkbox7.Checked = Boolean.Parse(("false").ToLower(cul));
 							}
-							b = true;
+							matched = true;
 						}
-						else if (stemp == "2")
+						else if (numTacche == "2")
 						{
 							if (((System.Windows.Forms.Control)__main_mm2).Text == (Double.Parse(((System.Windows.Forms.Control)__main_mm1).Text, (IFormatProvider)cul) * (double)2).ToString((IFormatProvider)cul))
 							{
@@ -294,14 +258,14 @@ public partial class b4p
 							{
 								__main_checkbox7.Checked = Boolean.Parse(("false").ToLower(cul));
 							}
-							b = true;
+							matched = true;
 						}
-						if (b == true || !(stemp == ""))
+						if (matched == true || !(numTacche == ""))
 						{
 							break;
 							// exit while
 						}
-						stemp = "0";
+						numTacche = "0";
 					}
 					__main_checkbox6.Checked = Boolean.Parse(("true").ToLower(cul));
 					htStreams.Add("_main_f1", new CStreamWriter(Path.Combine(b4pdir, ("Tacca1.txt")), false, System.Text.Encoding.ASCII));
@@ -315,7 +279,7 @@ public partial class b4p
 					__main_distmax.Value = new decimal(1000);
 					__main_distanza.Value = new decimal((int)((double)__main_distmin.Value - (double)__main_delta.Value));
 					System.Windows.Forms.Cursor.Current = Boolean.Parse(("true").ToLower(cul)) ? System.Windows.Forms.Cursors.WaitCursor : System.Windows.Forms.Cursors.Default;
-					for (var__main_conta = (double)__main_distanza.Value, unum12 = (double)__main_delta.Value, unum13 = (double)__main_distmax.Value - (double)__main_delta.Value, unum14 = var__main_conta; unum12 > 0 ? unum14 <= unum13 : unum14 >= unum13; var__main_conta = (unum14 = var__main_conta + unum12))
+					for (var__main_conta = (double)__main_distanza.Value, step = (double)__main_delta.Value, limit = (double)__main_distmax.Value - (double)__main_delta.Value, current = var__main_conta; step > 0 ? current <= limit : current >= limit; var__main_conta = (current = var__main_conta + step))
 					{
 						__main_distanza.Value = new decimal((int)((double)__main_distanza.Value + (double)__main_delta.Value));
 						((del0)htSubs[(System.Convert.ToString("_") + "" + Dbasic.Other.FixRuntimeControlName("Calcolo", "main") + "").ToLower(cul)]).Invoke();
@@ -505,7 +469,7 @@ public partial class b4p
 				}
 			}
 		}
-		catch (Exception e40)
+		catch (Exception ex)
 		{
 			for (int i = 1; i <= 6; i++)
 			{
@@ -513,10 +477,9 @@ public partial class b4p
 				htStreams.Remove("_main_f" + i);
 				if (tacca != null) tacca.Close();
 			}
-			this.ShowError(e40, "_main_calcoladist_click");
+			this.ShowError(ex, "_main_calcoladist_click");
 		}
-		o = "";
-		return o;
+		return "";
 	}
 }
 }
