@@ -6,58 +6,52 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
 namespace Dbasic {   public partial class b4p{  private string __main_calcdisttacche_click(){  
- string _format1= "";
- string _format2= "";
- string _format3= "";
- string _format4= "";
- string _format5= "";
- string _format6= "";
 
  bool _matched= false;
  string _selectCase,_result;
 
 try {
-(__main_ingrrealebis).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("-16777216"))));
+(__main_ingrrealebis).ForeColor = (System.Drawing.Color.FromArgb(-16777216));
 if (__main_numtacche.Value.ToString(cul) == "6" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
 }
 
 
 if (__main_numtacche.Value.ToString(cul) == "5" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
 (__main_mm6).Text = ("0");
 }
 
 
 if (__main_numtacche.Value.ToString(cul) == "4" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
 (__main_mm5).Text = ("0");
 (__main_mm6).Text = ("0");
 }
 
 
 if (__main_numtacche.Value.ToString(cul) == "3" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
 (__main_mm4).Text = ("0");
 (__main_mm5).Text = ("0");
 (__main_mm6).Text = ("0");
@@ -65,12 +59,12 @@ if (__main_numtacche.Value.ToString(cul) == "3" ){
 
 
 if (__main_numtacche.Value.ToString(cul) == "2" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
 (__main_mm3).Text = ("0");
 (__main_mm4).Text = ("0");
 (__main_mm5).Text = ("0");
@@ -79,12 +73,12 @@ if (__main_numtacche.Value.ToString(cul) == "2" ){
 
 
 if (__main_numtacche.Value.ToString(cul) == "1" ){
-(__main_mm1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("192")),(int)(double.Parse("192")),(int)(double.Parse("192"))));
-(__main_mm2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_mm6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
+(__main_mm1).BackColor = (System.Drawing.Color.FromArgb(192,192,192));
+(__main_mm2).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm3).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm4).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm5).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_mm6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
 (__main_mm2).Text = ("0");
 (__main_mm3).Text = ("0");
 (__main_mm4).Text = ("0");
@@ -93,18 +87,18 @@ if (__main_numtacche.Value.ToString(cul) == "1" ){
 }
 
 
-(__main_d1).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d1).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
-(__main_d2).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d2).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
-(__main_d3).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d3).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
-(__main_d4).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d4).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
-(__main_d5).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d5).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
-(__main_d6).BackColor = (System.Drawing.Color.FromArgb((int)(double.Parse("255")),(int)(double.Parse("255")),(int)(double.Parse("255"))));
-(__main_d6).ForeColor = (System.Drawing.Color.FromArgb((int)(double.Parse("0")),(int)(double.Parse("0")),(int)(double.Parse("0"))));
+(__main_d1).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d1).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
+(__main_d2).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d2).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
+(__main_d3).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d3).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
+(__main_d4).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d4).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
+(__main_d5).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d5).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
+(__main_d6).BackColor = (System.Drawing.Color.FromArgb(255,255,255));
+(__main_d6).ForeColor = (System.Drawing.Color.FromArgb(0,0,0));
 (__main_ingrmaxbis).Text = ((__main_ingrmax).Text);
 (__main_ingrrealebis).Text = (__main_ingrrealetris.Value.ToString(cul));
 (__main_tacca1).Text = ("Tacca 1");
@@ -113,22 +107,22 @@ if (__main_numtacche.Value.ToString(cul) == "1" ){
 (__main_tacca4).Text = ("Tacca 4");
 (__main_tacca5).Text = ("Tacca 5");
 (__main_tacca6).Text = ("Tacca 6");
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("0")))){(__main_calctacche).Text = ("Ret. Classico");
+if (__main_combobox1.SelectedIndex == 0) {(__main_calctacche).Text = ("Ret. Classico");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("1")))){(__main_calctacche).Text = ("NForce - NP-R2");
+if (__main_combobox1.SelectedIndex == 1) {(__main_calctacche).Text = ("NForce - NP-R2");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("2")))){(__main_calctacche).Text = ("NForce - MRL");
+if (__main_combobox1.SelectedIndex == 2) {(__main_calctacche).Text = ("NForce - MRL");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("3")))){(__main_calctacche).Text = ("Swarovski BR"); 
+if (__main_combobox1.SelectedIndex == 3) {(__main_calctacche).Text = ("Swarovski BR"); 
 (__main_tacca1).Text = ("Tacca 1"); 
 (__main_tacca2).Text = ("Dot 2"); 
 (__main_tacca3).Text = ("Tacca 2"); 
@@ -148,28 +142,28 @@ else {
 }
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("4")))){(__main_calctacche).Text = ("Kahles 4D");
+if (__main_combobox1.SelectedIndex == 4) {(__main_calctacche).Text = ("Kahles 4D");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("5")))){(__main_calctacche).Text = ("Ret. 0.5 Mlr");
+if (__main_combobox1.SelectedIndex == 5) {(__main_calctacche).Text = ("Ret. 0.5 Mlr");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("6")))){(__main_calctacche).Text = ("Ret. Specif.");
+if (__main_combobox1.SelectedIndex == 6) {(__main_calctacche).Text = ("Ret. Specif.");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("7")))){(__main_calctacche).Text = ("Swar. TDS-4");
+if (__main_combobox1.SelectedIndex == 7) {(__main_calctacche).Text = ("Swar. TDS-4");
 }
 
 
 
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) != (int)(double.Parse("0")))){
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("6")))){MessageBox.Show("Prima di procedere controllare sempre il valore dell'Ingr.Reale." + "\r\n" + "Con il Reticolo Specifico selezionare il numero di tacche (da 2 a 6)" + "\r\n" + "Le celle grigie SELEZIONATE devono SEMPRE contenere un valore numerico!", "Wolf_Pocket", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+if (__main_combobox1.SelectedIndex != 0) {
+if (__main_combobox1.SelectedIndex == 6) {MessageBox.Show("Prima di procedere controllare sempre il valore dell'Ingr.Reale." + "\r\n" + "Con il Reticolo Specifico selezionare il numero di tacche (da 2 a 6)" + "\r\n" + "Le celle grigie SELEZIONATE devono SEMPRE contenere un valore numerico!", "Wolf_Pocket", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
 }
 
 
@@ -187,11 +181,11 @@ return _result;
 }
 
 
-_matched = (bool) (false);
+_matched = false;
 _selectCase = (((__main_combobox1).SelectedIndex.ToString(cul))).ToString();
 while (true) {
 if (_selectCase.Equals("0")) {
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("1")) {
 (__main_mm1).Text = "58.2";
 (__main_mm2).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("2")))).ToString(cul));
@@ -212,7 +206,7 @@ _matched = (bool) (true);
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("2")) {
 (__main_mm1).Text = "50";
 (__main_mm2).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("2")))).ToString(cul));
@@ -233,7 +227,7 @@ _matched = (bool) (true);
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("3")) {
 (__main_mm1).Text = "50";
 (__main_mm2).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("2")))).ToString(cul));
@@ -241,24 +235,12 @@ _matched = (bool) (true);
 (__main_mm4).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("4")))).ToString(cul));
 (__main_mm5).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("5")))).ToString(cul));
 (__main_mm6).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("6")))).ToString(cul));
-string _lower1="0.00".ToLower(cul);
-_format1=_lower1;
-(__main_moa1).Text = ((((char)_format1[0])=='d') ?((int)((double.Parse((__main_mm1).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format1,cul):(((double.Parse((__main_mm1).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format1,cul));
-string _lower2="0.00".ToLower(cul);
-_format2=_lower2;
-(__main_moa2).Text = ((((char)_format2[0])=='d') ?((int)((double.Parse((__main_mm2).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format2,cul):(((double.Parse((__main_mm2).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format2,cul));
-string _lower3="0.00".ToLower(cul);
-_format3=_lower3;
-(__main_moa3).Text = ((((char)_format3[0])=='d') ?((int)((double.Parse((__main_mm3).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format3,cul):(((double.Parse((__main_mm3).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format3,cul));
-string _lower4="0.00".ToLower(cul);
-_format4=_lower4;
-(__main_moa4).Text = ((((char)_format4[0])=='d') ?((int)((double.Parse((__main_mm4).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format4,cul):(((double.Parse((__main_mm4).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format4,cul));
-string _lower5="0.00".ToLower(cul);
-_format5=_lower5;
-(__main_moa5).Text = ((((char)_format5[0])=='d') ?((int)((double.Parse((__main_mm5).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format5,cul):(((double.Parse((__main_mm5).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format5,cul));
-string _lower6="0.00".ToLower(cul);
-_format6=_lower6;
-(__main_moa6).Text = ((((char)_format6[0])=='d') ?((int)((double.Parse((__main_mm6).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format6,cul):(((double.Parse((__main_mm6).Text,cul)) / (double.Parse("29.089",cul)))).ToString(_format6,cul));
+(__main_moa1).Text = (double.Parse((__main_mm1).Text,cul) / 29.089).ToString("0.00",cul);
+(__main_moa2).Text = (double.Parse((__main_mm2).Text,cul) / 29.089).ToString("0.00",cul);
+(__main_moa3).Text = (double.Parse((__main_mm3).Text,cul) / 29.089).ToString("0.00",cul);
+(__main_moa4).Text = (double.Parse((__main_mm4).Text,cul) / 29.089).ToString("0.00",cul);
+(__main_moa5).Text = (double.Parse((__main_mm5).Text,cul) / 29.089).ToString("0.00",cul);
+(__main_moa6).Text = (double.Parse((__main_mm6).Text,cul) / 29.089).ToString("0.00",cul);
 (__main_checkbox7).Checked = bool.Parse("true".ToLower(cul));
 (__main_mm1).Enabled = bool.Parse("false".ToLower(cul));
 (__main_mm2).Enabled = bool.Parse("false".ToLower(cul));
@@ -272,7 +254,7 @@ _format6=_lower6;
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("4")) {
 (__main_mm1).Text = "100";
 (__main_mm2).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("2")))).ToString(cul));
@@ -293,7 +275,7 @@ _matched = (bool) (true);
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("5")) {
 (__main_mm1).Text = "50";
 (__main_mm2).Text = (((double.Parse((__main_mm1).Text,cul) * (double.Parse("2")))).ToString(cul));
@@ -314,7 +296,7 @@ _matched = (bool) (true);
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("6")) {
 (__main_checkbox7).Checked = bool.Parse("true".ToLower(cul));
 (__main_moatacca).Text = (__main_moa1).Text;
@@ -330,7 +312,7 @@ _matched = (bool) (true);
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 } else if (_selectCase.Equals("7")) {
 (__main_mm1).Text = "50";
 (__main_mm2).Text = "130";
@@ -361,7 +343,7 @@ var__main_valtacca4 = 11.688;
 (__main_moa4).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa5).Enabled = bool.Parse("false".ToLower(cul));
 (__main_moa6).Enabled = bool.Parse("false".ToLower(cul));
-_matched = (bool) (true);
+_matched = true;
 }
 if (_matched || !(_selectCase.Equals(""))) {
 break;
@@ -370,7 +352,7 @@ _selectCase = "0";
 }
 (__main_calctacche).show();
 (__main_angsitotris).Value = (decimal)((int)((double)(__main_angsitobis.Value)));
-if (((int)(double.Parse(((__main_combobox1).SelectedIndex.ToString(cul)))) == (int)(double.Parse("6")))){(__main_numtacche).Focus();
+if (__main_combobox1.SelectedIndex == 6) {(__main_numtacche).Focus();
 }
 else 
 { (__main_calcoladist).Focus();
