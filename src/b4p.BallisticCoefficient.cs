@@ -471,9 +471,9 @@ else
                 num = "";
             
             }
-            catch (Exception exception_6)
+            catch (Exception ex)
     {
-              ShowError(exception_6, "_main_calccb_click");
+              ShowError(ex, "_main_calccb_click");
               num = "";
             }
     return num;
@@ -488,9 +488,9 @@ else
                 
             
             }
-            catch (Exception exception_7)
+            catch (Exception ex)
     {
-              ShowError(exception_7, "_main_quota_valuechanged");
+              ShowError(ex, "_main_quota_valuechanged");
             }
     return "";
         }
@@ -504,9 +504,9 @@ else
                 
             
             }
-            catch (Exception exception_8)
+            catch (Exception ex)
     {
-              ShowError(exception_8, "_main_temp_valuechanged");
+              ShowError(ex, "_main_temp_valuechanged");
             }
     return "";
         }
@@ -520,9 +520,9 @@ else
                 
             
             }
-            catch (Exception exception_9)
+            catch (Exception ex)
     {
-              ShowError(exception_9, "_main_istruz_click");
+              ShowError(ex, "_main_istruz_click");
             }
     return "";
         }
@@ -537,9 +537,9 @@ else
                 
             
             }
-            catch (Exception exception_10)
+            catch (Exception ex)
     {
-              ShowError(exception_10, "_main_opzioni_click");
+              ShowError(ex, "_main_opzioni_click");
             }
     return "";
         }
@@ -552,9 +552,9 @@ else
                 
             
             }
-            catch (Exception exception_11)
+            catch (Exception ex)
     {
-              ShowError(exception_11, "_main_ingrreale_valuechanged");
+              ShowError(ex, "_main_ingrreale_valuechanged");
             }
     return "";
         }
@@ -568,9 +568,9 @@ else
                 
             
             }
-            catch (Exception exception_12)
+            catch (Exception ex)
     {
-              ShowError(exception_12, "_main_helpbr_click");
+              ShowError(ex, "_main_helpbr_click");
             }
     return "";
         }
@@ -584,9 +584,9 @@ else
                 
             
             }
-            catch (Exception exception_13)
+            catch (Exception ex)
     {
-              ShowError(exception_13, "_main_button6_click");
+              ShowError(ex, "_main_button6_click");
             }
     return "";
         }

@@ -238,9 +238,9 @@ namespace Dbasic
                 ((del0)htSubs["_" + Dbasic.Other.FixRuntimeControlName("Calcmoa", "main").ToLower(cul)])();
                 return "";
             }
-            catch (Exception exc354)
+            catch (Exception ex)
 			{
-				ShowError(exc354, "_main_combobox1_selectionchanged");
+				ShowError(ex, "_main_combobox1_selectionchanged");
 				return "";
 			}
 		}
@@ -259,9 +259,9 @@ namespace Dbasic
                 }
                 return "";
             }
-            catch (Exception exc355)
+            catch (Exception ex)
             {
-                ShowError(exc355, "_main_off_click");
+                ShowError(ex, "_main_off_click");
                 return "";
             }
 		}
@@ -289,9 +289,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc356)
+            catch (Exception ex)
             {
-                ShowError(exc356, "_main_grammi_lostfocus");
+                ShowError(ex, "_main_grammi_lostfocus");
                 return result;
             }
 		}
@@ -320,9 +320,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc357)
+            catch (Exception ex)
             {
-                ShowError(exc357, "_main_gran_lostfocus");
+                ShowError(ex, "_main_gran_lostfocus");
                 return result;
             }
 		}
@@ -351,9 +351,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc358)
+            catch (Exception ex)
             {
-                ShowError(exc358, "_main_ms_lostfocus");
+                ShowError(ex, "_main_ms_lostfocus");
                 return result;
             }
 		}
@@ -382,9 +382,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc359)
+            catch (Exception ex)
             {
-                ShowError(exc359, "_main_fp_lostfocus");
+                ShowError(ex, "_main_fp_lostfocus");
                 return result;
             }
 		}
@@ -413,9 +413,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc360)
+            catch (Exception ex)
             {
-                ShowError(exc360, "_main_cm_lostfocus");
+                ShowError(ex, "_main_cm_lostfocus");
                 return result;
             }
 		}
@@ -445,9 +445,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc361)
+            catch (Exception ex)
             {
-                ShowError(exc361, "_main_inch_lostfocus");
+                ShowError(ex, "_main_inch_lostfocus");
                 return result;
             }
 		}
@@ -477,9 +477,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc362)
+            catch (Exception ex)
             {
-                ShowError(exc362, "_main_metri_lostfocus");
+                ShowError(ex, "_main_metri_lostfocus");
                 return result;
             }
 		}
@@ -509,9 +509,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc363)
+            catch (Exception ex)
             {
-                ShowError(exc363, "_main_yar_lostfocus");
+                ShowError(ex, "_main_yar_lostfocus");
                 return result;
             }
 		}
@@ -541,9 +541,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc364)
+            catch (Exception ex)
             {
-                ShowError(exc364, "_main_celsius_lostfocus");
+                ShowError(ex, "_main_celsius_lostfocus");
                 return result;
             }
 		}
@@ -572,9 +572,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc365)
+            catch (Exception ex)
             {
-                ShowError(exc365, "_main_fahre_lostfocus");
+                ShowError(ex, "_main_fahre_lostfocus");
                 return result;
             }
 		}
@@ -603,9 +603,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc366)
+            catch (Exception ex)
             {
-                ShowError(exc366, "_main_joules_lostfocus");
+                ShowError(ex, "_main_joules_lostfocus");
                 return result;
             }
 		}
@@ -634,9 +634,9 @@ namespace Dbasic
                 }
                 return result;
             }
-            catch (Exception exc367)
+            catch (Exception ex)
             {
-                ShowError(exc367, "_main_kgm_lostfocus");
+                ShowError(ex, "_main_kgm_lostfocus");
                 return result;
             }
 		}

@@ -18,7 +18,7 @@ try
   __main_mmconv4.Text = (("0".ToLower(cul)[0] != 'd')?(string)(double.Parse(__main_milconvbis.Text, cul) * 100 * double.Parse(__main_distcalcbis.Text, cul) / 100).ToString(("0".ToLower(cul)), cul):(string)((int)(double.Parse(__main_milconvbis.Text, cul) * 100 * double.Parse(__main_distcalcbis.Text, cul) / 100)).ToString(("0".ToLower(cul)), cul));
 
 }
-catch(Exception exceptionmeacolpa) {ShowError(exceptionmeacolpa,"_main_button13_click");}
+catch(Exception ex) {ShowError(ex,"_main_button13_click");}
 return "";}
 string __main_tabellaltri_click() 
 { 
@@ -136,7 +136,7 @@ __main_nota.Text = " Vel.Vento = " + __main_velvento.Text + " m/s";
     }
 
 }
-catch(Exception exceptionmeacolpa) {ShowError(exceptionmeacolpa,"_main_tabellaltri_click");}
+catch(Exception ex) {ShowError(ex,"_main_tabellaltri_click");}
 return "";}
 string __main_calcolatabbis_click() 
 { 
@@ -259,7 +259,7 @@ __main_nota.Text = " Vel.Vento = " + __main_velvento.Text + " m/s";
     }
 
 }
-catch(Exception exceptionmeacolpa) {ShowError(exceptionmeacolpa,"_main_calcolatabbis_click");}
+catch(Exception ex) {ShowError(ex,"_main_calcolatabbis_click");}
 return "";}
 string __main_checkbox8_click() 
 { 
@@ -377,7 +377,7 @@ __main_nota.Text = " Vel.Vento = " + __main_velvento.Text + " m/s";
     }
 
 }
-catch(Exception exceptionmeacolpa) {ShowError(exceptionmeacolpa,"_main_checkbox8_click");}
+catch(Exception ex) {ShowError(ex,"_main_checkbox8_click");}
 return "";}
 	}
 }

@@ -70,8 +70,8 @@ namespace Dbasic {
 				if (shownForm != null) {
 					Application.Run(shownForm);
 				}
-			} catch(Exception e111) {
-				MessageBox.Show(("Error loading program.\n" + e111.Message), "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+			} catch(Exception ex) {
+				MessageBox.Show(("Error loading program.\n" + ex.Message), "Basic4ppc", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 		}
 		
