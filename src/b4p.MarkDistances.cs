@@ -81,12 +81,12 @@ public partial class b4p
 					((System.Windows.Forms.Control)__main_d6).BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
 					((System.Windows.Forms.Control)__main_d6).ForeColor = System.Drawing.Color.FromArgb(0, 0, 0);
 				}
-				__main_moa1.Text = (Double.Parse(__main_mm1.Text, cul) / 29.089).ToString("0.00", cul);
-				__main_moa2.Text = (Double.Parse(__main_mm2.Text, cul) / 29.089).ToString("0.00", cul);
-				__main_moa3.Text = (Double.Parse(__main_mm3.Text, cul) / 29.089).ToString("0.00", cul);
-				__main_moa4.Text = (Double.Parse(__main_mm4.Text, cul) / 29.089).ToString("0.00", cul);
-				__main_moa5.Text = (Double.Parse(__main_mm5.Text, cul) / 29.089).ToString("0.00", cul);
-				__main_moa6.Text = (Double.Parse(__main_mm6.Text, cul) / 29.089).ToString("0.00", cul);
+				__main_moa1.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm1.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm1.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
+				__main_moa2.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm2.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm2.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
+				__main_moa3.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm3.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm3.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
+				__main_moa4.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm4.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm4.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
+				__main_moa5.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm5.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm5.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
+				__main_moa6.Text = "0.00".ToLower(cul)[0] != 'd' ? (Double.Parse(__main_mm6.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul) : ((int)(Double.Parse(__main_mm6.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul);
 				((System.Windows.Forms.Control)__main_moa1).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa1).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
 				((System.Windows.Forms.Control)__main_moa2).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa2).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
 				((System.Windows.Forms.Control)__main_moa3).Text = (Double.Parse(((System.Windows.Forms.Control)__main_moa3).Text, (IFormatProvider)cul) * (Double.Parse(((System.Windows.Forms.Control)__main_ingrmax).Text, (IFormatProvider)cul) / Double.Parse(((System.Windows.Forms.Control)__main_ingrrealebis).Text, (IFormatProvider)cul))).ToString((IFormatProvider)cul);
