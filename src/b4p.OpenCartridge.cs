@@ -89,13 +89,9 @@ namespace Dbasic
 
         private string __main_calcmoa()
         {
-            string str4 = "";
             try
             {
-                CEnhancedTextBox moatacca = this.__main_moatacca;
-                string str3 = "0.00".ToLower(cul);
-                str4 = str3;
-                moatacca.Text = (str3[0] == 'd') ? ((int)(double.Parse(this.__main_mmtacca.Text, cul) / 29.089)).ToString(str4, cul) : (double.Parse(this.__main_mmtacca.Text, cul) / 29.089).ToString(str4, cul);
+                this.__main_moatacca.Text = ("0.00".ToLower(cul)[0] == 'd') ? ((int)(double.Parse(this.__main_mmtacca.Text, cul) / 29.089)).ToString("0.00".ToLower(cul), cul) : (double.Parse(this.__main_mmtacca.Text, cul) / 29.089).ToString("0.00".ToLower(cul), cul);
                 return "";
             }
             catch (Exception exception)
@@ -107,29 +103,21 @@ namespace Dbasic
 
         private string __main_apri_click()
         {
-            string text1;
-            string text2;
-            string text3;
-            bool flag;
-            string str38;
+            bool matched;
+            string selected;
             try
             {
-                flag = false;
-                str38 = this.__main_combobox2.SelectedIndex.ToString(cul);
+                matched = false;
+                selected = this.__main_combobox2.SelectedIndex.ToString(cul);
                 while (true)
                 {
-                    if (str38 == "0")
+                    if (selected == "0")
                     {
                         this.htStreams.Add("_main_c1", new CStreamReader(Path.Combine(this.b4pdir, "Car1.txt"), System.Text.Encoding.ASCII));
-                        this.var__main_i = 1.0;
-                        double num = 34.0;
-                        for (double num2 = this.var__main_i; num2 <= num; num2 = this.var__main_i += 1.0)
+                        for (this.var__main_i = 1.0; this.var__main_i <= 34.0; this.var__main_i += 1.0)
                         {
-                            string[] textArray1 = this.var__main_r;
-                            int num8 = (int) this.var__main_i;
-                            string text7 = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
-                            text3 = text7;
-                            textArray1[num8] = (text7 == null) ? "@eof@" : text3;
+                            string line = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
+                            this.var__main_r[(int) this.var__main_i] = (line == null) ? "@eof@" : line;
                         }
                         if (this.htStreams.Contains("_main_c1"))
                         {
@@ -137,20 +125,15 @@ namespace Dbasic
                             this.htStreams.Remove("_main_c1");
                             GC.Collect();
                         }
-                        flag = true;
+                        matched = true;
                     }
-                    else if (str38 == "1")
+                    else if (selected == "1")
                     {
                         this.htStreams.Add("_main_c1", new CStreamReader(Path.Combine(this.b4pdir, "Car2.txt"), System.Text.Encoding.ASCII));
-                        this.var__main_i = 1.0;
-                        double num3 = 34.0;
-                        for (double num4 = this.var__main_i; num4 <= num3; num4 = this.var__main_i += 1.0)
+                        for (this.var__main_i = 1.0; this.var__main_i <= 34.0; this.var__main_i += 1.0)
                         {
-                            string[] textArray2 = this.var__main_r;
-                            int index = (int) this.var__main_i;
-                            string text8 = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
-                            text1 = text8;
-                            textArray2[index] = (text8 == null) ? "@eof@" : text1;
+                            string line = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
+                            this.var__main_r[(int) this.var__main_i] = (line == null) ? "@eof@" : line;
                         }
                         if (this.htStreams.Contains("_main_c1"))
                         {
@@ -158,20 +141,15 @@ namespace Dbasic
                             this.htStreams.Remove("_main_c1");
                             GC.Collect();
                         }
-                        flag = true;
+                        matched = true;
                     }
-                    else if (str38 == "2")
+                    else if (selected == "2")
                     {
                         this.htStreams.Add("_main_c1", new CStreamReader(Path.Combine(this.b4pdir, "Car3.txt"), System.Text.Encoding.ASCII));
-                        this.var__main_i = 1.0;
-                        double num5 = 34.0;
-                        for (double num6 = this.var__main_i; num6 <= num5; num6 = this.var__main_i += 1.0)
+                        for (this.var__main_i = 1.0; this.var__main_i <= 34.0; this.var__main_i += 1.0)
                         {
-                            string[] textArray3 = this.var__main_r;
-                            int num7 = (int) this.var__main_i;
-                            string text9 = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
-                            text2 = text9;
-                            textArray3[num7] = (text9 == null) ? "@eof@" : text2;
+                            string line = ((CStreamReader) this.htStreams["_main_c1"]).ReadLine();
+                            this.var__main_r[(int) this.var__main_i] = (line == null) ? "@eof@" : line;
                         }
                         if (this.htStreams.Contains("_main_c1"))
                         {
@@ -179,125 +157,41 @@ namespace Dbasic
                             this.htStreams.Remove("_main_c1");
                             GC.Collect();
                         }
-                        flag = true;
+                        matched = true;
                     }
-                    if (flag || (str38 != ""))
+                    if (matched || (selected != ""))
                     {
                         break;
                     }
-                    str38 = "0";
+                    selected = "0";
                 }
-                CEnhancedTextBox calibro = this.__main_calibro;
-                string lista_name = this.var__main_r[1];
-                text1 = lista_name;
-                calibro.Text = (lista_name == null) ? "" : text1;
-                CEnhancedTextBox pesopalla = this.__main_pesopalla;
-                lista_name = this.var__main_r[2];
-                text2 = lista_name;
-                pesopalla.Text = (lista_name == null) ? "" : text2;
-                CEnhancedTextBox veliniz = this.__main_veliniz;
-                lista_name = this.var__main_r[3];
-                text3 = lista_name;
-                veliniz.Text = (lista_name == null) ? "" : text3;
-                CEnhancedTextBox coeffbal = this.__main_coeffbal;
-                lista_name = this.var__main_r[4];
-                string str39 = lista_name;
-                coeffbal.Text = (lista_name == null) ? "" : str39;
-                CEnhancedTextBox hmira = this.__main_hmira;
-                lista_name = this.var__main_r[5];
-                string str40 = lista_name;
-                hmira.Text = (lista_name == null) ? "" : str40;
-                CEnhancedCombo moaclick = this.__main_moaclick;
-                lista_name = this.var__main_r[6];
-                string str41 = lista_name;
-                double num9 = (lista_name == null) ? 0.0 : double.Parse((str41 == "") ? "0" : str41, cul);
-                moaclick.SelectedIndex = (int) num9;
-                CEnhancedTextBox zero = this.__main_zero;
-                lista_name = this.var__main_r[7];
-                string str42 = lista_name;
-                zero.Text = (lista_name == null) ? "" : str42;
-                CEnhancedTextBox ingrmax = this.__main_ingrmax;
-                lista_name = this.var__main_r[8];
-                string str43 = lista_name;
-                ingrmax.Text = (lista_name == null) ? "" : str43;
-                CEnhancedTextBox mmtacca = this.__main_mmtacca;
-                lista_name = this.var__main_r[9];
-                string str44 = lista_name;
-                mmtacca.Text = (lista_name == null) ? "" : str44;
-                CEnhancedTextBox moatacca = this.__main_moatacca;
-                lista_name = this.var__main_r[10];
-                string str45 = lista_name;
-                moatacca.Text = (lista_name == null) ? "" : str45;
-                CEnhancedTextBox offset = this.__main_offset;
-                lista_name = this.var__main_r[11];
-                string str46 = lista_name;
-                offset.Text = (lista_name == null) ? "" : str46;
-                CEnhancedTextBox commento = this.__main_commento;
-                lista_name = this.var__main_r[0x13];
-                string str47 = lista_name;
-                commento.Text = (lista_name == null) ? "" : str47;
-                CEnhancedCombo combobox = this.__main_combobox1;
-                lista_name = this.var__main_r[20];
-                string str48 = lista_name;
-                double num10 = (lista_name == null) ? 0.0 : double.Parse((str48 == "") ? "0" : str48, cul);
-                combobox.SelectedIndex = (int) num10;
-                CEnhancedTextBox mm1 = this.__main_mm1;
-                lista_name = this.var__main_r[0x15];
-                string str49 = lista_name;
-                mm1.Text = (lista_name == null) ? "" : str49;
-                CEnhancedTextBox mm2 = this.__main_mm2;
-                lista_name = this.var__main_r[0x16];
-                string str50 = lista_name;
-                mm2.Text = (lista_name == null) ? "" : str50;
-                CEnhancedTextBox mm3 = this.__main_mm3;
-                lista_name = this.var__main_r[0x17];
-                string str51 = lista_name;
-                mm3.Text = (lista_name == null) ? "" : str51;
-                CEnhancedTextBox mm4 = this.__main_mm4;
-                lista_name = this.var__main_r[0x18];
-                string str52 = lista_name;
-                mm4.Text = (lista_name == null) ? "" : str52;
-                CEnhancedTextBox mm5 = this.__main_mm5;
-                lista_name = this.var__main_r[0x19];
-                string str53 = lista_name;
-                mm5.Text = (lista_name == null) ? "" : str53;
-                CEnhancedTextBox mm6 = this.__main_mm6;
-                lista_name = this.var__main_r[0x1a];
-                string str54 = lista_name;
-                mm6.Text = (lista_name == null) ? "" : str54;
-                CEnhancedTextBox moa1 = this.__main_moa1;
-                lista_name = this.var__main_r[0x1b];
-                string str55 = lista_name;
-                moa1.Text = (lista_name == null) ? "" : str55;
-                CEnhancedTextBox moa2 = this.__main_moa2;
-                lista_name = this.var__main_r[0x1c];
-                string str56 = lista_name;
-                moa2.Text = (lista_name == null) ? "" : str56;
-                CEnhancedTextBox moa3 = this.__main_moa3;
-                lista_name = this.var__main_r[0x1d];
-                string str57 = lista_name;
-                moa3.Text = (lista_name == null) ? "" : str57;
-                CEnhancedTextBox moa4 = this.__main_moa4;
-                lista_name = this.var__main_r[30];
-                string str58 = lista_name;
-                moa4.Text = (lista_name == null) ? "" : str58;
-                CEnhancedTextBox moa5 = this.__main_moa5;
-                lista_name = this.var__main_r[0x1f];
-                string str59 = lista_name;
-                moa5.Text = (lista_name == null) ? "" : str59;
-                CEnhancedTextBox moa6 = this.__main_moa6;
-                lista_name = this.var__main_r[0x20];
-                string str60 = lista_name;
-                moa6.Text = (lista_name == null) ? "" : str60;
-                CEnhancedNumUpDown numtacche = this.__main_numtacche;
-                lista_name = this.var__main_r[0x21];
-                string str61 = lista_name;
-                int num11 = (lista_name == null) ? 0 : ((int) double.Parse((str61 == "") ? "0" : str61, cul));
-                numtacche.Value = num11;
-                CEnhancedTextBox ingrrealebis = this.__main_ingrrealebis;
-                lista_name = this.var__main_r[0x22];
-                string str62 = lista_name;
-                ingrrealebis.Text = (lista_name == null) ? "" : str62;
+                this.__main_calibro.Text = (this.var__main_r[1] == null) ? "" : this.var__main_r[1];
+                this.__main_pesopalla.Text = (this.var__main_r[2] == null) ? "" : this.var__main_r[2];
+                this.__main_veliniz.Text = (this.var__main_r[3] == null) ? "" : this.var__main_r[3];
+                this.__main_coeffbal.Text = (this.var__main_r[4] == null) ? "" : this.var__main_r[4];
+                this.__main_hmira.Text = (this.var__main_r[5] == null) ? "" : this.var__main_r[5];
+                this.__main_moaclick.SelectedIndex = (int) ((this.var__main_r[6] == null) ? 0.0 : double.Parse((this.var__main_r[6] == "") ? "0" : this.var__main_r[6], cul));
+                this.__main_zero.Text = (this.var__main_r[7] == null) ? "" : this.var__main_r[7];
+                this.__main_ingrmax.Text = (this.var__main_r[8] == null) ? "" : this.var__main_r[8];
+                this.__main_mmtacca.Text = (this.var__main_r[9] == null) ? "" : this.var__main_r[9];
+                this.__main_moatacca.Text = (this.var__main_r[10] == null) ? "" : this.var__main_r[10];
+                this.__main_offset.Text = (this.var__main_r[11] == null) ? "" : this.var__main_r[11];
+                this.__main_commento.Text = (this.var__main_r[19] == null) ? "" : this.var__main_r[19];
+                this.__main_combobox1.SelectedIndex = (int) ((this.var__main_r[20] == null) ? 0.0 : double.Parse((this.var__main_r[20] == "") ? "0" : this.var__main_r[20], cul));
+                this.__main_mm1.Text = (this.var__main_r[21] == null) ? "" : this.var__main_r[21];
+                this.__main_mm2.Text = (this.var__main_r[22] == null) ? "" : this.var__main_r[22];
+                this.__main_mm3.Text = (this.var__main_r[23] == null) ? "" : this.var__main_r[23];
+                this.__main_mm4.Text = (this.var__main_r[24] == null) ? "" : this.var__main_r[24];
+                this.__main_mm5.Text = (this.var__main_r[25] == null) ? "" : this.var__main_r[25];
+                this.__main_mm6.Text = (this.var__main_r[26] == null) ? "" : this.var__main_r[26];
+                this.__main_moa1.Text = (this.var__main_r[27] == null) ? "" : this.var__main_r[27];
+                this.__main_moa2.Text = (this.var__main_r[28] == null) ? "" : this.var__main_r[28];
+                this.__main_moa3.Text = (this.var__main_r[29] == null) ? "" : this.var__main_r[29];
+                this.__main_moa4.Text = (this.var__main_r[30] == null) ? "" : this.var__main_r[30];
+                this.__main_moa5.Text = (this.var__main_r[31] == null) ? "" : this.var__main_r[31];
+                this.__main_moa6.Text = (this.var__main_r[32] == null) ? "" : this.var__main_r[32];
+                this.__main_numtacche.Value = (this.var__main_r[33] == null) ? 0 : ((int) double.Parse((this.var__main_r[33] == "") ? "0" : this.var__main_r[33], cul));
+                this.__main_ingrrealebis.Text = (this.var__main_r[34] == null) ? "" : this.var__main_r[34];
                 ((del0)this.htSubs["_" + Other.FixRuntimeControlName("Calcmoa", "main").ToLower(cul)])();
                 if (this.__main_combobox1.SelectedIndex.ToString(cul) == "6")
                 {
