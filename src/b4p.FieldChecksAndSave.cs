@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Microsoft.WindowsCE.Forms;
 using System.Windows.Forms;
 using System.Drawing;
 using Dbasic.EnhancedControls;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.IO;
-using Microsoft.WindowsCE.Forms;
 
 namespace Dbasic
 {

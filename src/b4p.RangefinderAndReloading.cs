@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Dbasic.EnhancedControls;
-using Microsoft.WindowsCE.Forms;
 
 namespace Dbasic
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dbasic.Controls;
-using Dbasic.DataCon;
-using Dbasic.DataGrids;
 using Dbasic;
 using Microsoft.Win32;
 

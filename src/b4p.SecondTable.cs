@@ -1,5 +1,4 @@
 using System;
-using Microsoft.WindowsCE.Forms;
 using System.Windows.Forms;
 using System.Drawing;
 using Dbasic.EnhancedControls;

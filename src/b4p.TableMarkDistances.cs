@@ -1,10 +1,8 @@
 using System;
 using Dbasic;
-using Dbasic.SQLiteExtensions;
 using Dbasic.EnhancedControls;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsCE.Forms;
 namespace Dbasic {   public partial class b4p{  private string __main_calcdisttacche_click(){  
 
  bool _matched= false;

@@ -9,7 +9,6 @@ namespace Dbasic {
 	using System.Windows.Forms;
 	using System.Net.Sockets;
 	using Dbasic.EnhancedControls;
-	using Microsoft.WindowsCE.Forms;
 	using Timer = System.Windows.Forms.Timer;
 	
 	public partial class b4p {

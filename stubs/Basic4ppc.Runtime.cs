@@ -85,11 +85,3 @@ namespace Dbasic
 		}
 	}
 }
-
-// Namespaces of the Basic4ppc runtime and of the .NET Compact Framework that the files import
-// and take nothing from.
-namespace Dbasic.Controls { }
-namespace Dbasic.DataCon { }
-namespace Dbasic.DataGrids { }
-namespace Dbasic.SQLiteExtensions { }
-namespace Microsoft.WindowsCE.Forms { }
