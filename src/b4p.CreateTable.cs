@@ -29,7 +29,7 @@ namespace Dbasic {
 			} else {
 				__main_ingrrealetris.BackColor = Color.FromArgb(255, 255, 255);
 				var__main_oldist = __main_distanza.Value.ToString(cul);
-				__main_angsitobis.Value = (decimal)(int)((double)(decimal)__main_angsito.Value);
+				__main_angsitobis.Value = (decimal)(int)((double)__main_angsito.Value);
 				if (__main_combobox1.SelectedIndex.ToString(cul) == ("0".ToLower(cul))) {
 					__main_tabbal.Text = "Ret. Classico";
 					__main_tabbalbis.Text = "Ret. Classico";
@@ -72,16 +72,16 @@ namespace Dbasic {
 				}
 				if ((double)__main_distmin.Value > (double)__main_distmax.Value) {
 					MessageBox.Show("Errore: DistMin > DistMax !!", "Wolf_Pocket", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1).ToString(cul);
-					__main_distmin.Value = (decimal)(int)((double)(decimal)__main_distmax.Value);
+					__main_distmin.Value = (decimal)(int)((double)__main_distmax.Value);
 				}
 				if ((double)__main_delta.Value >= (double)__main_distmax.Value) {
-					__main_delta.Value = (decimal)(int)((double)(decimal)__main_distmax.Value);
+					__main_delta.Value = (decimal)(int)((double)__main_distmax.Value);
 				}
 				if ((((double)__main_distmax.Value) - ((double)__main_distmin.Value)) / ((double)__main_delta.Value) > 500) {
 					MessageBox.Show("Diminuire D_Max o aumentare Delta", "Wolf_Pocket", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1).ToString(cul);
 				} else {
 					if ((((double)__main_distmin.Value) - ((double)__main_delta.Value)) < 0) {
-						__main_distmin.Value = (decimal)(int)((double)(decimal)__main_delta.Value);
+						__main_distmin.Value = (decimal)(int)((double)__main_delta.Value);
 					}
 					if (__main_angsitobis.Value.ToString(cul) != ("0".ToLower(cul))) {
 						__main_tab.propColor = Color.FromArgb(128, 64, 64);

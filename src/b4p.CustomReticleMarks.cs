@@ -225,7 +225,7 @@ htStreams.Add("_main_f6",new CStreamWriter(System.IO.Path.Combine(b4pdir, "Tacca
 __main_distmin.Value = 200;
 __main_delta.Value = 200;
 __main_distmax.Value = 1000;
-__main_distanza.Value = (decimal)(int)((double)(double)__main_distmin.Value - (double)(double)__main_delta.Value);
+__main_distanza.Value = (decimal)(int)((double)__main_distmin.Value - (double)__main_delta.Value);
 System.Windows.Forms.Cursor.Current =    Convert.ToBoolean("true",cul) ?
 System.Windows.Forms.Cursors.WaitCursor: 
 System.Windows.Forms.Cursors.Default;
@@ -233,7 +233,7 @@ var__main_conta = (double)__main_distanza.Value;
 for(double __main_step256 = (double)__main_delta.Value, __main_endindex256 = (double)__main_distmax.Value - (double)__main_delta.Value; __main_step256 > 0 ?
 var__main_conta <= __main_endindex256: 
 var__main_conta >= __main_endindex256; var__main_conta = var__main_conta + __main_step256) {
-__main_distanza.Value = (decimal)(int)((double)(double)__main_distanza.Value + (double)__main_delta.Value);
+__main_distanza.Value = (decimal)(int)((double)__main_distanza.Value + (double)__main_delta.Value);
 ((del0)htSubs["_" + Other.FixRuntimeControlName("Calcolo","main").ToLower(cul)])();
 var__main_kmoa = 2.9089 * (double)__main_distanza.Value / 100.0;
 var__main_moavert = (double)0 - var__main_impatto / var__main_kmoa;

@@ -26,17 +26,17 @@ namespace Dbasic
                 if (this.__main_combobox1.SelectedIndex.ToString(cul) == "6")
                 {
                     this.__main_calctacche.show();
-                    this.__main_d1.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d1.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d1.ForeColor = Color.FromArgb(0, 0, 0);
-                    this.__main_d2.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d2.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d2.ForeColor = Color.FromArgb(0, 0, 0);
-                    this.__main_d3.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d3.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d3.ForeColor = Color.FromArgb(0, 0, 0);
-                    this.__main_d4.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d4.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d4.ForeColor = Color.FromArgb(0, 0, 0);
-                    this.__main_d5.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d5.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d5.ForeColor = Color.FromArgb(0, 0, 0);
-                    this.__main_d6.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
+                    this.__main_d6.BackColor = Color.FromArgb(255, 255, 255);
                     this.__main_d6.ForeColor = Color.FromArgb(0, 0, 0);
                     this.__main_ingrmaxbis.Text = this.__main_ingrmax.Text;
                     this.__main_ingrrealebis.Text = this.__main_ingrreale.Text;
@@ -208,23 +208,23 @@ namespace Dbasic
                     this.__main_balistica.Text = this.__main_commento.Text;
                     this.__main_angsito.Value = 0M;
                 }
-                this.__main_balistica.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_caduta.ForeColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_tacche.ForeColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_altrivalori.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label1.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label2.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label3.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label4.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label5.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label15.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label16.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label17.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label18.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label153.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label19.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_label20.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
-                this.__main_checkbox1.BackColor = Color.FromArgb(0x40, 0x80, 0x80);
+                this.__main_balistica.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_caduta.ForeColor = Color.FromArgb(64, 128, 128);
+                this.__main_tacche.ForeColor = Color.FromArgb(64, 128, 128);
+                this.__main_altrivalori.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label1.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label2.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label3.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label4.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label5.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label15.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label16.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label17.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label18.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label153.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label19.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_label20.BackColor = Color.FromArgb(64, 128, 128);
+                this.__main_checkbox1.BackColor = Color.FromArgb(64, 128, 128);
                 double num12 = double.Parse(this.__main_ingrreale.Text, cul);
                 double num13 = double.Parse(this.__main_ingrmax.Text, cul);
                 if (num12 > num13)

@@ -136,7 +136,7 @@ namespace Dbasic
         {
             try
             {
-                __main_angsito.Value = (decimal)(int)(double)(double)(__main_angsitobis.Value);
+                __main_angsito.Value = (decimal)(int)(double)(__main_angsitobis.Value);
                 return "";
             }
             catch (System.Exception e)
@@ -331,7 +331,7 @@ namespace Dbasic
         {
             try
             {
-                __main_angsito.Value = (decimal)(int)(double)(double)(__main_angsitotris.Value);
+                __main_angsito.Value = (decimal)(int)(double)(__main_angsitotris.Value);
                 return "";
             }
             catch (System.Exception e)
